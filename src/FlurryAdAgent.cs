@@ -260,7 +260,11 @@ public class FlurryAdAgent:MonoBehaviour{
         // Keeps the first agent alive across scene loads and destroys later copies. It also
         // renames the object to "FlurryAdAgent", the name FlurryAdAndroid and FlurryAdIOS use to
         // find it.
+        bool isKept = !_instanceFound;
         FlurryAdAgent.RetainGameObject(ref _instanceFound, this.gameObject, this.GetType().ToString());
+        // The kept agent hands FlurryAdAndroid its native helper once, after the rename.
+        if(isKept)
+            FlurryAdAndroid.Instance().SetNativeHelper(new FlurryAdNativeHelper());
         _smartAdAgentObj = GameObject.Find("SmartAdAgent");
     }
     
