@@ -34,11 +34,8 @@ namespace com.welsavo.u3d.plugins.flurry.ad{
         //load banner ad: received (a) or failed (b)
         public void j(int adType, int layout, bool hide){
             Print("j", adType, layout, hide);
-            if(Error() != null){
-                Send("b", Error());
-            }else{
-                Send("a", null);
-            }
+            string error = Error();
+            Send(error == null ? "a" : "b", error);
         }
         
         //show banner ad
@@ -51,12 +48,10 @@ namespace com.welsavo.u3d.plugins.flurry.ad{
         //load interstitial ad: received (f) or failed (g)
         public void o(bool hide){
             Print("o", hide);
-            if(Error() != null){
-                Send("g", Error());
-            }else{
+            string error = Error();
+            if(error == null)
                 _interstitialLoaded = true;
-                Send("f", null);
-            }
+            Send(error == null ? "f" : "g", error);
         }
         
         //show interstitial ad: presented (h), then closed (i)
