@@ -291,6 +291,7 @@ public class FlurryAdAgent:MonoBehaviour{
                 // Example: Universal_Banner at Bottom_Centered gives {"1", "3", "False"}, and the
                 // banner is shown once it has loaded.
                 LoadBannerAd(new string[]{type.ToString(), layout.ToString(), false.ToString()});
+                _isBannerAdAlreadyLoaded = true;
             }
         }
         

@@ -106,6 +106,10 @@ public class AgentTests{
         Assert.Empty(Run(() => agentObject.SendMessage("Start")));
         Set(false, new int[]{}, true, new int[]{});
         Assert.Equal(new[]{"o(True)", "OnReceiveAdInterstitial"}, Run(() => agentObject.SendMessage("Start")));
+        // the banner Start loaded is kept on the next matching level when the keep flag is set
+        Set(true, new int[]{0, 2}, false, new int[]{}, true);
+        Run(() => {agentObject.SendMessage("OnLevelWasLoaded", 1); agentObject.SendMessage("Start");});
+        Assert.Empty(Run(() => agentObject.SendMessage("OnLevelWasLoaded", 2)));
         agent.autoLoadBannerAdLayout = FlurryAdAgent.AdLayout.Top_Centered;
     }
     
