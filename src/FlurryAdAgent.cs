@@ -307,7 +307,7 @@ public class FlurryAdAgent:MonoBehaviour{
     void OnLevelWasLoaded(int level){
     	//if current level needs a banner ad
     	bool willLoadBanner = false;
-    	bool willPlainInterstitialAd = false;
+    	bool willShowInterstitialAd = false;
     	if(autoLoadBannerAdInScenes.Length == 0){
     		willLoadBanner = true;
     	}else{
@@ -321,11 +321,11 @@ public class FlurryAdAgent:MonoBehaviour{
     	
     	//if current level needs an Interstitial ad
     	if(showInterstitialAdInScenes.Length == 0){
-    		willPlainInterstitialAd = true;
+    		willShowInterstitialAd = true;
     	}else{
     		for(int i=0; i<showInterstitialAdInScenes.Length; i++){
     			if(level == showInterstitialAdInScenes[i]){
-    				willPlainInterstitialAd = true;
+    				willShowInterstitialAd = true;
     				break;
     			}
     		}
@@ -356,7 +356,7 @@ public class FlurryAdAgent:MonoBehaviour{
     		_isBannerAdAlreadyLoaded = false;
     	}//end else: !willLoadBanner
     	
-    	if(willPlainInterstitialAd){
+    	if(willShowInterstitialAd){
     		if(autoLoadInterstitialAdOnLevelLoaded){
             	// The banner is hidden and marked first, so dismissing the interstitial brings it
             	// back.
